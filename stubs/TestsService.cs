@@ -20,22 +20,22 @@ namespace AlneDex.POT.Services.Contracts.Tests
 {
     public class TestsServiceClient : IDisposable
     {
-        static readonly string log = Path.Combine(Path.GetTempPath(), "AlneDex.POT.Service.Host.log");
+        static readonly string logPath = Path.Combine(Path.GetTempPath(), "AlneDex.POT.Service.Host.log");
 
         public IntegrationTestResultDataContractCollection IntegrationTest()
         {
             var col = new IntegrationTestResultDataContractCollection();
-            Run(col, "CommonLibrary.ILoggingService", () => File.AppendAllText(log, "IntegrationTest\n"));
-            Run(col, "Community.IAdministrationService", () => File.ReadAllText(log));
+            Run(col, "CommonLibrary.ILoggingService", () => File.AppendAllText(logPath, "IntegrationTest\n"));
+            Run(col, "Community.IAdministrationService", () => File.ReadAllText(logPath));
             return col;
         }
 
         static void Run(IntegrationTestResultDataContractCollection col, string name, Action call)
         {
-            var r = new IntegrationTestResultDataContract { ServiceName = name, Result = true };
+            var result = new IntegrationTestResultDataContract { ServiceName = name, Result = true };
             try { call(); }
-            catch (Exception e) { r.Result = false; r.Error = e.Message; }
-            col.Add(r);
+            catch (Exception e) { result.Result = false; result.Error = e.Message; }
+            col.Add(result);
         }
 
         public void Dispose() { }
